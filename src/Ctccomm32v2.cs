@@ -102,13 +102,9 @@ namespace TeldeVik
         /// </summary>
         [DllImport("wsock32.dll", EntryPoint = "inet_addr")]
         public static extern int inet_addr(string ipAddress);
-        /// <summary>
-        /// This attribute applies to CtGetRegister below, since attributes attach across comments
-        /// to the next declaration.
-        /// </summary>
-        [DllImport("Ctccom32v2.dll", EntryPoint = "CtGetRegister")]
 
         // register IO functions
+        [DllImport("Ctccom32v2.dll", EntryPoint = "CtGetRegister")]
         public static extern unsafe int CtGetRegister(int ConnectID, int RegAddress, int* RegValue);
 
         [DllImport("Ctccom32v2.dll", EntryPoint = "CtPutRegister")]
